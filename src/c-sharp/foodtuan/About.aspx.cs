@@ -1,0 +1,8 @@
+using System;
+using System.Web;
+using System.Web.UI;
+
+public partial class About : System.Web.UI.Page {
+    protected void Page_Load(object sender, EventArgs e) {
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using TuanStu.BLL;
+
+public partial class Medium : System.Web.UI.Page {
+    protected void Page_Load(object sender, EventArgs e) {
+        if (!IsPostBack) {
+            Validate();
+            RoomsDataBind();
+        }
+    }
+
+    public void Validate() {
+        try {
+            int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+            var shop = new TuanStu.BLL.Shop();
+            var shopInfo = shop.GetShop(id);
+            CouponPanel.CouponUrl = shopInfo.CouponUrl;
+            if (shopInfo.ShopTypeId != (int)ShopType.Medium) {
+                throw new Exception();
+            }
+        } catch {
+            TuanStu.Web.WebUtility.ReDirectToErrorOperate(this.Context);
+        }
+    }
+
+    public void RoomsDataBind() {
+        int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+        TuanStu.BLL.Item item = new TuanStu.BLL.Item();
+        var lst = item.GetItemsByShop(id);
+
+        List<TuanStu.Model.ItemInfo> enabledItems = new System.Collections.Generic.List<TuanStu.Model.ItemInfo>();
+        foreach (var roominfo in lst) {
+            if (roominfo.Status == true)
+                enabledItems.Add(roominfo);
+        }
+
+        MediumList.DataSource = enabledItems;
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+public partial class Site_Mobile : System.Web.UI.MasterPage {
+    protected void Page_Load(object sender, EventArgs e) {
+    }
+}
