@@ -3,9 +3,9 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using NorriTo.BLL;
-using NorriTo.Web;
-using NorriTo.Model;
+using TuanStu.BLL;
+using TuanStu.Web;
+using TuanStu.Model;
 
 public partial class Market : System.Web.UI.Page
 {
@@ -48,7 +48,7 @@ public partial class Market : System.Web.UI.Page
     /// </summary>
     private void SetShopListInfo()
     {
-        string schoolCookie = NorriTo.Web.WebUtility.GetCookies(Context, "schoolId");
+        string schoolCookie = TuanStu.Web.WebUtility.GetCookies(Context, "schoolId");
         int schoolId = string.IsNullOrEmpty(schoolCookie) ? -1 : int.Parse(schoolCookie);
 
         ShopList.SchoolId = schoolId;

@@ -1,6 +1,6 @@
 using System;
 using System.Web.UI;
-using NorriTo.BLL;
+using TuanStu.BLL;
 
 public partial class ShoppingCart : Page
 {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using NorriTo.BLL;
-using NorriTo.Model;
+using TuanStu.BLL;
+using TuanStu.Model;
 
 public partial class Lifes : Page
 {
@@ -17,7 +17,7 @@ public partial class Lifes : Page
 
     #region 页面初始化函数
     Advertisement advert = new Advertisement();
-    Shop shop = new Shop();
+    TuanStu.BLL.Shop shop = new TuanStu.BLL.Shop();
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -51,7 +51,7 @@ public partial class Lifes : Page
         int schoolId = 0;
         try
         {
-            schoolId = int.Parse(NorriTo.Web.WebUtility.GetCookies(Context, "SchoolId"));
+            schoolId = int.Parse(TuanStu.Web.WebUtility.GetCookies(Context, "SchoolId"));
         }
         catch
         {
