@@ -34,19 +34,19 @@ public partial class _Default : System.Web.UI.Page {
     private void AdvertDataBind2() {
         CanYinIndexPageAdvertisementDisplay.Title = "饿了点餐";
         CanYinIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_diancan.jpg')";
-        CanYinIndexPageAdvertisementDisplay.TitleUrl = "./fasteat.aspx";
+        CanYinIndexPageAdvertisementDisplay.TitleUrl = "./FastEat.aspx";
         CanYinIndexPageAdvertisementDisplay.Advertisments =
             advert.GetAdvertisementsByPriorityAndType( 5, 9, 1, 6, false );
 
         MarketIndexPageAdvertisementDisplay.Title = "零食小吃";
         MarketIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_eat.jpg')";
-        MarketIndexPageAdvertisementDisplay.TitleUrl = "./market.aspx";
+        MarketIndexPageAdvertisementDisplay.TitleUrl = "./Market.aspx";
         MarketIndexPageAdvertisementDisplay.Advertisments =
             advert.GetAdvertisementsByPriorityAndType( 5, 9, 2, 6, false );
 
         BenDiIndexPageAdvertisementDisplay.Title = "本地生活";
         BenDiIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_life.jpg')";
-        BenDiIndexPageAdvertisementDisplay.TitleUrl = "./lifes.aspx";
+        BenDiIndexPageAdvertisementDisplay.TitleUrl = "./Lifes.aspx";
         BenDiIndexPageAdvertisementDisplay.Advertisments =
             advert.GetAdvertisementsByPriorityAndType( 5, 9, 4, 6, false );
     }

@@ -1,0 +1,15 @@
+<%@ Page Title="本地生活" Language="C#" MasterPageFile="~/Site.Mobile.Master" AutoEventWireup="true" CodeFile="Lifes.aspx.cs" Inherits="Lifes" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <ul>
+    <asp:Repeater ID="RepAdvertList" runat="server" OnItemDataBound="RepAdvertList_ItemDataBound"><ItemTemplate>
+        <li><asp:HyperLink ID="LINK_TO" runat="server" Text='<%# Eval("Detail") %>' /></li>
+    </ItemTemplate></asp:Repeater>
+    </ul>
+    <asp:Panel ID="PanelItemIsNull" runat="server">暂无商家</asp:Panel>
+    <asp:Repeater ID="HotelsRepeater" runat="server" OnItemDataBound="HotelsRepeater_ItemDataBound"><ItemTemplate>
+        <div>
+            <a href='Life.aspx?id=<%# Eval("ShopId") %>'><%# Eval("Name") %></a> <%# Eval("Address") %>
+            <asp:Panel ID="Label_Shop_Star" runat="server" BackColor="Orange" Height="10" /><asp:Label ID="Label_Shop_Score" runat="server" />
+        </div>
+    </ItemTemplate></asp:Repeater>
+</asp:Content>
