@@ -39,7 +39,7 @@ public partial class Hotels : System.Web.UI.Page {
         } catch {
             id = 1;
         }
-        var srcShops = shop.GetShopByServiceAreaAndType(id, 5);
+        var srcShops = shop.GetShopByServiceAreaAndType(id, (int)ShopType.Hotel);
 
         List<ShopInfo> enabledShops = new System.Collections.Generic.List<ShopInfo>();
         foreach (var t in srcShops) {

@@ -57,7 +57,7 @@ public partial class Lifes : Page
         {
             schoolId = 1;
         }
-        IList<ShopInfo> shopHotel = shop.GetShopByServiceAreaAndType(schoolId, 4);
+        IList<ShopInfo> shopHotel = shop.GetShopByServiceAreaAndType(schoolId, (int)ShopType.Life);
         List<ShopInfo> item = new List<ShopInfo>();
         foreach (var shopItem in shopHotel)
         {

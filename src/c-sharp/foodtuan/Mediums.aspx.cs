@@ -39,7 +39,7 @@ public partial class Mediums : System.Web.UI.Page {
         } catch {
             id = 1;
         }
-        var srcShops = shop.GetShopByServiceAreaAndType(id, 3);
+        var srcShops = shop.GetShopByServiceAreaAndType(id, (int)ShopType.Medium);
 
         List<ShopInfo> enabledShops = new System.Collections.Generic.List<ShopInfo>();
         foreach (var t in srcShops) {

@@ -36,19 +36,19 @@ public partial class _Default : System.Web.UI.Page {
         CanYinIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_diancan.jpg')";
         CanYinIndexPageAdvertisementDisplay.TitleUrl = "./FastEat.aspx";
         CanYinIndexPageAdvertisementDisplay.Advertisments =
-            advert.GetAdvertisementsByPriorityAndType( 5, 9, 1, 6, false );
+            advert.GetAdvertisementsByPriorityAndType( 5, 9, (int)ShopType.FastEat, 6, false );
 
         MarketIndexPageAdvertisementDisplay.Title = "零食小吃";
         MarketIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_eat.jpg')";
         MarketIndexPageAdvertisementDisplay.TitleUrl = "./Market.aspx";
         MarketIndexPageAdvertisementDisplay.Advertisments =
-            advert.GetAdvertisementsByPriorityAndType( 5, 9, 2, 6, false );
+            advert.GetAdvertisementsByPriorityAndType( 5, 9, (int)ShopType.Shop, 6, false );
 
         BenDiIndexPageAdvertisementDisplay.Title = "本地生活";
         BenDiIndexPageAdvertisementDisplay.SideBarColor = "url('Images/side_life.jpg')";
         BenDiIndexPageAdvertisementDisplay.TitleUrl = "./Lifes.aspx";
         BenDiIndexPageAdvertisementDisplay.Advertisments =
-            advert.GetAdvertisementsByPriorityAndType( 5, 9, 4, 6, false );
+            advert.GetAdvertisementsByPriorityAndType( 5, 9, (int)ShopType.Life, 6, false );
     }
 
 
