@@ -22,8 +22,7 @@ public partial class Favorites : System.Web.UI.Page {
     }
     protected void CartItem_Command(object sender, CommandEventArgs e) {
         int id = int.Parse(e.CommandArgument.ToString());
-        String cmdname = e.CommandName.ToString();
-        switch (cmdname) {
+        switch (e.CommandName) {
             case "Del":
                 Profile.FavoriteList.Remove(id);
                 break;

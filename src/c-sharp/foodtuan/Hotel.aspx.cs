@@ -7,7 +7,7 @@ using TuanStu.Web;
 public partial class Hotel : System.Web.UI.Page {
     public void Validate() {
         try {
-            int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+            int id = int.Parse(Request.QueryString["id"].Trim());
             var shop = new TuanStu.BLL.Shop();
             var shopInfo = shop.GetShop(id);
             CouponPanel.CouponUrl = shopInfo.CouponUrl;
@@ -20,7 +20,7 @@ public partial class Hotel : System.Web.UI.Page {
     }
 
     public void RoomsDataBind() {
-        int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+        int id = int.Parse(Request.QueryString["id"].Trim());
         TuanStu.BLL.Item item = new TuanStu.BLL.Item();
         var lst = item.GetItemsByShop(id);
 

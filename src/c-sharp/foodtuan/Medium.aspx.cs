@@ -14,7 +14,7 @@ public partial class Medium : System.Web.UI.Page {
 
     public void Validate() {
         try {
-            int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+            int id = int.Parse(Request.QueryString["id"].Trim());
             var shop = new TuanStu.BLL.Shop();
             var shopInfo = shop.GetShop(id);
             CouponPanel.CouponUrl = shopInfo.CouponUrl;
@@ -27,7 +27,7 @@ public partial class Medium : System.Web.UI.Page {
     }
 
     public void RoomsDataBind() {
-        int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+        int id = int.Parse(Request.QueryString["id"].Trim());
         TuanStu.BLL.Item item = new TuanStu.BLL.Item();
         var lst = item.GetItemsByShop(id);
 

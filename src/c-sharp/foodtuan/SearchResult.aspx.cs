@@ -12,7 +12,7 @@ public partial class SearchResult : System.Web.UI.Page {
             WebUtility.ReDirectToErrorOperate(this.Context);
             return;
         }
-        var keywords = Request.QueryString["keywords"].ToString().Trim();
+        var keywords = Request.QueryString["keywords"].Trim();
         string[] temp = keywords.Split(' ');
         List<string> keywordlist = new List<string>();
         for (var i = 0; i < temp.Length; i++) {

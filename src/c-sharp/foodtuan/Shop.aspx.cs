@@ -8,7 +8,7 @@ public partial class Shop : System.Web.UI.Page {
     private TuanStu.BLL.Shop shop = new TuanStu.BLL.Shop();
     protected void Page_Load(object sender, EventArgs e) {
         try {
-            int id = int.Parse(Request.QueryString["id"].ToString().Trim());
+            int id = int.Parse(Request.QueryString["id"].Trim());
             var shopInfo = shop.GetShop(id);
             CouponPanel.CouponUrl = shopInfo.CouponUrl;
             if (!(shopInfo.ShopTypeId == (int)ShopType.Shop || shopInfo.ShopTypeId == (int)ShopType.FastEat)) {
