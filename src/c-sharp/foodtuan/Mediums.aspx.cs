@@ -62,13 +62,13 @@ public partial class Mediums : System.Web.UI.Page {
 
         if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem) {
             //评分显示
-            Label LeafScoreLabel = e.Item.FindControl("Label_Shop_Score") as System.Web.UI.WebControls.Label;
+            Label ShopScoreLabel = e.Item.FindControl("Label_Shop_Score") as System.Web.UI.WebControls.Label;
             Panel ShopStarPanel = e.Item.FindControl("Label_Shop_Star") as System.Web.UI.WebControls.Panel;
             ShopInfo shopInfo = (ShopInfo)e.Item.DataItem;
             itemScore = comment.GetAvgScore(shopInfo.ShopId, "hotel");
             float itemWidth = itemScore / 5f * 115;
             ShopStarPanel.Width = Unit.Parse(itemWidth.ToString());
-            LeafScoreLabel.Text = String.Format("{0}星", itemScore.ToString("0.#"));
+            ShopScoreLabel.Text = String.Format("{0}星", itemScore.ToString("0.#"));
         }
 
     }
